@@ -230,7 +230,8 @@ namespace Activation
         /// This function creates a task Scheduler XML file
         /// </summary>
         /// <param name="fileName">name of the file</param>
-        private void WriteXmlTaskSchedulerFile(string fileName)
+        /// <returns>false when no program is specified for the action "Run Specified Program"</returns>
+        private bool WriteXmlTaskSchedulerFile(string fileName)
         {
             using (XmlTextWriter xw = new XmlTextWriter(fileName, null))
             {
@@ -294,7 +295,7 @@ namespace Activation
                 {
                     System.Windows.Forms.MessageBox.Show("You must specify a program to run before installing", "No Program Specified",
                          MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
+                    return false;
                 }
                 else
                     arguments = "/Activate";
@@ -313,6 +314,7 @@ namespace Activation
                 // End of Task
                 xw.WriteEndElement();
             }
+            return true;
         }
 
         private void TerminateForm()
@@ -562,7 +564,8 @@ namespace Activation
         {
             // First create a XML file in the temp directory
             string fileName = System.Environment.GetEnvironmentVariable("temp") + "\\TaskScheduler.xml";
-            WriteXmlTaskSchedulerFile(fileName);
+            if (!WriteXmlTaskSchedulerFile(fileName))
+                return;
 
             // Install the task into the Scheduler
             System.Diagnostics.Process proc = new System.Diagnostics.Process();
@@ -589,6 +592,7 @@ namespace Activation
             parametersChanged = false;
             btInstall.Enabled = false;
             btUninstall.Enabled = true;
+            taskInstalled = true;
         }
 
         /// <summary>
