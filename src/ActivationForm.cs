@@ -24,6 +24,7 @@ namespace Activation
         private Boolean showForm = true;                                    // True will display the main form
         private Boolean taskInstalled = false;                                // True if the task is installed in the scheduler
         private Boolean parametersChanged = false;                    // Becomes True if one of the parameters has been changed in the GUI
+        private readonly object licenseLock = new object();          // Held while the licensing data is collected or read, by the worker thread or the GUI
 
         /// <summary>
         /// Constructor for the form object
@@ -110,27 +111,30 @@ namespace Activation
             // After that we start collecting information about both Windows and Office licencing
             // PART of the Init process to do before collecting info is to init the list of possible products. 
             // This list is stored in the WMIQuery class for future use
-            WMIQuery.WMIInfo.Init(keysFoundList);
+            lock (licenseLock)
+            {
+                WMIQuery.WMIInfo.Init(keysFoundList);
 
-            // Init DisplayString object. This object is just used to write information to a string that can then
-            // be displayed (or saved to a file)
-            ds.Init();
-            // Marks this collection as new so that UpdateInformationTab logs the product count
-            // once.
-            licenseChanged = true;
+                // Init DisplayString object. This object is just used to write information to a string that can then
+                // be displayed (or saved to a file)
+                ds.Init();
+                // Marks this collection as new so that UpdateInformationTab logs the product count
+                // once.
+                licenseChanged = true;
 
-            // Then collect and print info ....
-            WMIQuery.WMIInfo.minGraceDays = 181;
-            // The 181 set just above is the starting value for minGraceDays. If it is still 181
-            // after both queries, "NA" is printed here and in tbGrace instead of a number. Both
-            // places must use the same value.
-            WMIQuery.WMIInfo.GetOSInfo(ds);
-            WMIQuery.WMIInfo.GetLicencesInfo(ds, "SoftwareLicensingProduct", "");
-            WMIQuery.WMIInfo.GetLicencesInfo(ds, "OfficeSoftwareProtectionProduct", "");
-            // And time to print the overall minimum grace period (the lowest of all the grace period for possible software that will
-            // potentially not be activated anymore.
-            string minGraceString = WMIQuery.WMIInfo.minGraceDays != 181 ? WMIQuery.WMIInfo.minGraceDays.ToString() : "NA";
-            ds.AddLine("Overall minimum grace days remaining: " + minGraceString);
+                // Then collect and print info ....
+                WMIQuery.WMIInfo.minGraceDays = 181;
+                // The 181 set just above is the starting value for minGraceDays. If it is still 181
+                // after both queries, "NA" is printed here and in tbGrace instead of a number. Both
+                // places must use the same value.
+                WMIQuery.WMIInfo.GetOSInfo(ds);
+                WMIQuery.WMIInfo.GetLicencesInfo(ds, "SoftwareLicensingProduct", "");
+                WMIQuery.WMIInfo.GetLicencesInfo(ds, "OfficeSoftwareProtectionProduct", "");
+                // And time to print the overall minimum grace period (the lowest of all the grace period for possible software that will
+                // potentially not be activated anymore.
+                string minGraceString = WMIQuery.WMIInfo.minGraceDays != 181 ? WMIQuery.WMIInfo.minGraceDays.ToString() : "NA";
+                ds.AddLine("Overall minimum grace days remaining: " + minGraceString);
+            }
 
             UpdateInformationTab();
         }
@@ -160,37 +164,40 @@ namespace Activation
             comboBox1.Items.Clear();
             comboBox1.Text = "";
             // Populate the textbox in the form
-            if (WMIQuery.WMIInfo.products != null)
+            lock (licenseLock)
             {
-                foreach (WMIQuery.ProdInfo prodInfo in WMIQuery.WMIInfo.products)
+                if (WMIQuery.WMIInfo.products != null)
                 {
-                    // "Windows" is tested first, so a name containing both words fills the Windows
-                    // panel. With several Windows products the last one processed is shown.
-                    if (prodInfo.Name.Contains("Windows"))
+                    foreach (WMIQuery.ProdInfo prodInfo in WMIQuery.WMIInfo.products)
                     {
-                        tbWinName.Text = prodInfo.Name;
-                        tbWinArch.Text = prodInfo.Architecture;
-                        tbWinChannel.Text = prodInfo.Channel;
-                        tbWinGrace.Text = prodInfo.GracePeriod;
-                        tbWinKey.Text = prodInfo.ProductKey;
-                        tbWinStatus.Text = prodInfo.LicenseStatus;
-                        tbWinRearmCount.Text = prodInfo.RearmCount.ToString();
-                    }
-                    else if (prodInfo.Name.Contains("Office"))
-                    {
-                        comboBox1.Items.Add(prodInfo.Name);
-                        officeInstalled++;
-                        // The combo text was cleared above, so only the first Office product found
-                        // fills the Office fields. All of them are added to the list.
-                        if (comboBox1.Text == "")
+                        // "Windows" is tested first, so a name containing both words fills the Windows
+                        // panel. With several Windows products the last one processed is shown.
+                        if (prodInfo.Name.Contains("Windows"))
                         {
-                            comboBox1.Text = prodInfo.Name;
-                            tbOffName.Text = prodInfo.Name;
-                            tbOffArch.Text = prodInfo.Architecture;
-                            tbOffChannel.Text = prodInfo.Channel;
-                            tbOffGrace.Text = prodInfo.GracePeriod;
-                            tbOffKey.Text = prodInfo.ProductKey;
-                            tbOffStatus.Text = prodInfo.LicenseStatus;
+                            tbWinName.Text = prodInfo.Name;
+                            tbWinArch.Text = prodInfo.Architecture;
+                            tbWinChannel.Text = prodInfo.Channel;
+                            tbWinGrace.Text = prodInfo.GracePeriod;
+                            tbWinKey.Text = prodInfo.ProductKey;
+                            tbWinStatus.Text = prodInfo.LicenseStatus;
+                            tbWinRearmCount.Text = prodInfo.RearmCount.ToString();
+                        }
+                        else if (prodInfo.Name.Contains("Office"))
+                        {
+                            comboBox1.Items.Add(prodInfo.Name);
+                            officeInstalled++;
+                            // The combo text was cleared above, so only the first Office product found
+                            // fills the Office fields. All of them are added to the list.
+                            if (comboBox1.Text == "")
+                            {
+                                comboBox1.Text = prodInfo.Name;
+                                tbOffName.Text = prodInfo.Name;
+                                tbOffArch.Text = prodInfo.Architecture;
+                                tbOffChannel.Text = prodInfo.Channel;
+                                tbOffGrace.Text = prodInfo.GracePeriod;
+                                tbOffKey.Text = prodInfo.ProductKey;
+                                tbOffStatus.Text = prodInfo.LicenseStatus;
+                            }
                         }
                     }
                 }
@@ -344,7 +351,8 @@ namespace Activation
                 GetAndDisplayLicenseInfo();
             }
             // write the licensing info
-            ds.Write("");
+            lock (licenseLock)
+                ds.Write("");
         }
 
         /// <summary>
@@ -455,18 +463,21 @@ namespace Activation
         /// <param name="e"></param>
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            foreach (WMIQuery.ProdInfo prodInfo in WMIQuery.WMIInfo.products)
+            lock (licenseLock)
             {
-                // Products are matched by name. With duplicate names the first match is shown.
-                if (comboBox1.Text == prodInfo.Name)
+                foreach (WMIQuery.ProdInfo prodInfo in WMIQuery.WMIInfo.products)
                 {
-                    tbOffName.Text = prodInfo.Name;
-                    tbOffArch.Text = prodInfo.Architecture;
-                    tbOffChannel.Text = prodInfo.Channel;
-                    tbOffGrace.Text = prodInfo.GracePeriod;
-                    tbOffKey.Text = prodInfo.ProductKey;
-                    tbOffStatus.Text = prodInfo.LicenseStatus;
-                    break;
+                    // Products are matched by name. With duplicate names the first match is shown.
+                    if (comboBox1.Text == prodInfo.Name)
+                    {
+                        tbOffName.Text = prodInfo.Name;
+                        tbOffArch.Text = prodInfo.Architecture;
+                        tbOffChannel.Text = prodInfo.Channel;
+                        tbOffGrace.Text = prodInfo.GracePeriod;
+                        tbOffKey.Text = prodInfo.ProductKey;
+                        tbOffStatus.Text = prodInfo.LicenseStatus;
+                        break;
+                    }
                 }
             }
         }
@@ -581,10 +592,16 @@ namespace Activation
             try 
             { 
                 proc.Start();
+                string error = proc.StandardError.ReadToEnd();
+                proc.WaitForExit();
+                // schtasks tells of a refusal on standard error, with a non-zero exit code
+                if (proc.ExitCode != 0)
+                    throw new Exception(error);
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("Error in Create task: " + ex.Message);
+                return;
             }
 
             AddToLog("The Windows Activation Advisor Task has been added to the Windows Scheduler");
@@ -614,10 +631,16 @@ namespace Activation
             try
             { 
                 proc.Start();
+                string error = proc.StandardError.ReadToEnd();
+                proc.WaitForExit();
+                // schtasks tells of a refusal on standard error, with a non-zero exit code
+                if (proc.ExitCode != 0)
+                    throw new Exception(error);
             }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("Error in Delete task: " + ex.Message);
+                return;
             }
 
             AddToLog("The Windows Activation Advisor Task has been removed from the Windows Scheduler");
@@ -741,6 +764,10 @@ namespace Activation
             {
                 // Run the external process & wait for it to finish
                 proc.Start();
+                // Its output is read and dropped, so that a program writing more than a pipe holds
+                // does not block on it.
+                proc.BeginOutputReadLine();
+                proc.BeginErrorReadLine();
                 // The program is awaited before startLongWork, so the refreshed grace days reflect
                 // what it changed. The form does not respond while it runs.
                 proc.WaitForExit();

@@ -63,6 +63,19 @@ namespace Activation.Tests
         }
 
         [Fact]
+        public void InstallReportsATaskTheSchedulerRejects()
+        {
+            File.WriteAllText(Dir + "/tasks", "");      // schtasks cannot store its tasks there
+            Start();
+            EnterScheduler();
+
+            Assert.StartsWith("Error in Create task: ", Assert.Single(Dialogs(() => ((Button)Find("btInstall")).PerformClick())));
+            Assert.DoesNotContain("has been added", Log);
+            Assert.True(Find("btInstall").Enabled);
+            Assert.False(Find("btUninstall").Enabled);
+        }
+
+        [Fact]
         public void UninstallRemovesTheTask()
         {
             Start();
@@ -143,7 +156,7 @@ namespace Activation.Tests
             File.WriteAllText(Dir + "/after.xml", "<WMI>" + Os + Product("SoftwareLicensingProduct", "Windows(R), Enterprise edition", "2YT43", 14400) + "</WMI>");
             Start();
             EnterScheduler();
-            Find("tbProgramName").Text = Script("sleep 1; mv \"$1\" \"$2\"");
+            Find("tbProgramName").Text = Script("sleep 1; timeout 5 seq 20000 && mv \"$1\" \"$2\"");
             Find("tbProgramParameters").Text = Dir + "/after.xml " + Dir + "/wmi.xml";
             ((Button)Find("btRunProgram")).PerformClick();
 
