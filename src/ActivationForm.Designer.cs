@@ -224,7 +224,7 @@ namespace Activation
             this.cbEveryDay.TabIndex = 11;
             this.cbEveryDay.Text = "Every Day";
             this.cbEveryDay.UseVisualStyleBackColor = true;
-            this.cbEveryDay.Click += new System.EventHandler(this.CLick_EveryDay);
+            this.cbEveryDay.Click += new System.EventHandler(this.Click_EveryDay);
             // 
             // cbDisableBattery
             // 

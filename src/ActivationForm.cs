@@ -685,7 +685,7 @@ namespace Activation
             }
         }
 
-        private void CLick_EveryDay(object sender, EventArgs e)
+        private void Click_EveryDay(object sender, EventArgs e)
         {
             // Same rule as Click_AtLogon: at least one of the two triggers must stay checked.
             if (!cbAtLogon.Checked && !cbEveryDay.Checked)
