@@ -212,8 +212,7 @@ namespace Activation
             if (licenseChanged)
             {
                 // Display information into the Log File
-                string text = String.Format("Found licenses information for {0} products", WMIQuery.WMIInfo.products.Count, officeInstalled);
-                AddToLog(text);
+                AddToLog(String.Format("Found licenses information for {0} products", WMIQuery.WMIInfo.products.Count));
                 // Will record that we have already tracked license change
                 licenseChanged = false;
             }
